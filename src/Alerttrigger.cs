@@ -37,11 +37,9 @@ public class Alerttrigger : MonoBehaviour {
  
             insideTrigger = false;
 
-			// If Human lacks one of these components, this line throws and every toggle below is
-			// skipped.
 			Human.GetComponent<CharacterController>().enabled = true;
 			Human.GetComponent<Enemy>().enabled = true;
-			Human.GetComponent<vp_DamageHandler1>().enabled = true;
+			Human.GetComponent<vp_DamageHandler>().enabled = true;
 
 
 

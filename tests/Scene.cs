@@ -1,0 +1,47 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Each test plays the host on a fresh scene and reads what the player would see from the output.
+public abstract class Scene : IDisposable {
+	readonly TextWriter console = Console.Out;
+	readonly StringWriter output = new StringWriter();
+
+	protected Scene () {
+		Application.LoadLevel("Test");
+		Console.SetOut(output);
+	}
+
+	public void Dispose () { Console.SetOut(console); }
+
+	protected string Output { get { return output.ToString(); } }
+
+	// The script on its own object, each public GameObject field wired to a new object of that name.
+	protected static T Add<T> () where T : MonoBehaviour {
+		var script = new GameObject(typeof(T).Name).AddComponent<T>();
+		foreach (var field in typeof(T).GetFields())
+			if (field.FieldType == typeof(GameObject)) field.SetValue(script, new GameObject(field.Name));
+		return script;
+	}
+
+	protected static Collider Tagged (string tag) {
+		var o = new GameObject(tag) { tag = tag };
+		return o.AddComponent<CharacterController>();
+	}
+
+	// A vehicle trigger as the scene has it: the zone rides on the vehicle, whose controls start off,
+	// and the wired Player carries the player's collider.
+	protected static T Vehicle<T> (string vehicle, out Collider player, params Type[] controls) where T : MonoBehaviour {
+		var script = Add<T>();
+		var body = GameObject.Find(vehicle);
+		foreach (var control in controls) ((Behaviour)body.AddComponent(control)).enabled = false;
+		script.transform.parent = body.transform;
+		var playerObject = (GameObject)typeof(T).GetField("Player").GetValue(script);
+		playerObject.tag = "Player";
+		player = playerObject.AddComponent<CharacterController>();
+		return script;
+	}
+}
