@@ -13,7 +13,6 @@ public class ChangePlayerTag : MonoBehaviour {
 
     void Update ()
 	{
-		// Runs every frame after Start, so from then on the tag stays "Finish" and never "Player".
-		AdvancedPlayerMobilenew.tag = "Finish";
+		AdvancedPlayerMobilenew.tag = "Player";
 	}
 }

@@ -184,7 +184,7 @@ public	GameObject MainCameraMOTO;
 
 
 
-		GameObject.Find ("Motorbike1").GetComponent<AudioSource>().enabled = true;
+		GameObject.Find ("Motorbike1").GetComponent<AudioSource>().enabled = false;
 
 
 

@@ -73,7 +73,7 @@ void OnTriggerEnter(Collider other) {
 				 GameObject.Find("Tank").GetComponent<TankHUD>().enabled = false;
 				 GameObject.Find("Tank").GetComponent<GunHanddle>().enabled = false;
 				
-				 RootUI.SetActive(false);
+				 RootUI.SetActive(true);
 				 Player.SetActive(true);
 				 Player.transform.parent = null;
 	}

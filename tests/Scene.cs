@@ -20,12 +20,14 @@ public abstract class Scene : IDisposable {
 	protected string Output { get { return output.ToString(); } }
 
 	// The script on its own object, each public GameObject field wired to a new object of that name.
-	protected static T Add<T> () where T : MonoBehaviour {
-		var script = new GameObject(typeof(T).Name).AddComponent<T>();
-		foreach (var field in typeof(T).GetFields())
+	protected static MonoBehaviour Add (Type type) {
+		var script = (MonoBehaviour)new GameObject(type.Name).AddComponent(type);
+		foreach (var field in type.GetFields())
 			if (field.FieldType == typeof(GameObject)) field.SetValue(script, new GameObject(field.Name));
 		return script;
 	}
+
+	protected static T Add<T> () where T : MonoBehaviour { return (T)Add(typeof(T)); }
 
 	protected static Collider Tagged (string tag) {
 		var o = new GameObject(tag) { tag = tag };
@@ -34,12 +36,12 @@ public abstract class Scene : IDisposable {
 
 	// A vehicle trigger as the scene has it: the zone rides on the vehicle, whose controls start off,
 	// and the wired Player carries the player's collider.
-	protected static T Vehicle<T> (string vehicle, out Collider player, params Type[] controls) where T : MonoBehaviour {
-		var script = Add<T>();
+	protected static MonoBehaviour Vehicle (Type type, string vehicle, out Collider player, params Type[] controls) {
+		var script = Add(type);
 		var body = GameObject.Find(vehicle);
 		foreach (var control in controls) ((Behaviour)body.AddComponent(control)).enabled = false;
 		script.transform.parent = body.transform;
-		var playerObject = (GameObject)typeof(T).GetField("Player").GetValue(script);
+		var playerObject = (GameObject)type.GetField("Player").GetValue(script);
 		playerObject.tag = "Player";
 		player = playerObject.AddComponent<CharacterController>();
 		return script;
