@@ -69,10 +69,10 @@ static class Program {
 		powZone.gameObject.SendMessage("OnTriggerEnter", body);
 		Debug.Log("XP shown " + powZone.XP.activeSelf);
 		player.SendMessage("OnTriggerEnter", goal);
-		for (int second = 1; second <= 3; second++) {
-			Engine.Frame(1f);
-			Debug.Log(second + " s: ranking shown " + mission.CanvasRankingMissionComplete.activeSelf);
-		}
+		Engine.Frame(2.9f);
+		Debug.Log("2.9 s later: ranking shown " + mission.CanvasRankingMissionComplete.activeSelf);
+		Engine.Frame(0.2f);
+		Debug.Log("3.1 s later: ranking shown " + mission.CanvasRankingMissionComplete.activeSelf);
 		Debug.Log("level1:2 unlocked " + PlayerPrefs.GetInt("level1:2"));
 	}
 }
