@@ -45,8 +45,6 @@ namespace UnityEngine {
 		readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
 		public AnimationClip clip;
 
-		public bool isPlaying { get; private set; }
-
 		public AnimationState this[string name] {
 			get {
 				AnimationState state;
@@ -60,7 +58,6 @@ namespace UnityEngine {
 		public bool Play () {
 			var state = clip == null ? null : this[clip.name];
 			if (state == null) return false;
-			isPlaying = true;
 			Debug.Log(Invariant($"Animation.Play {clip.name} speed {state.speed}"));
 			return true;
 		}
