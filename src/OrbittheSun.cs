@@ -18,9 +18,6 @@ public class OrbittheSun : MonoBehaviour {
         center = cube.transform;
 
         transform.position = (transform.position - center.position).normalized * radius + center.position;
-
-        // The Inspector radius only affects the initial placement above.
-        radius = 2.0f;
 	}
 	
 	// Update is called once per frame

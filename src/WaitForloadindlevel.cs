@@ -11,8 +11,7 @@ public class WaitForloadindlevel : MonoBehaviour
         StartCoroutine (GreenYellowRed());
 	}
         /// <summary>
-        /// Runs until this object is destroyed, because destroying the object also stops the
-        /// coroutine started on it.
+        /// Runs once: shows the player after 3 s, then ends and leaves this object to be destroyed.
         /// </summary>
         IEnumerator GreenYellowRed()
 	{
@@ -29,6 +28,7 @@ public class WaitForloadindlevel : MonoBehaviour
 
 
 			Destroy(gameObject, destroyAfter);
+			yield break;
 			
 			
 		}

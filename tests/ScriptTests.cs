@@ -180,7 +180,7 @@ public class ScriptTests : Scene {
 		Shown(false, loading.HeroHDWeapons, loading.RootUI);
 		Engine.Frame(0.2f);
 		Shown(true, loading.HeroHDWeapons, loading.RootUI);
-		Assert.Equal(new[] { "Green", "ScoreFlash: LOADING...", "ScoreFlash: PLEASE WAIT....", "Green" }, Lines);
+		Assert.Equal(new[] { "Green", "ScoreFlash: LOADING...", "ScoreFlash: PLEASE WAIT...." }, Lines);
 	}
 
 	[Fact]
@@ -192,7 +192,7 @@ public class ScriptTests : Scene {
 		Engine.Frame(0.5f);
 		Assert.False(loading.gameObject);
 		Engine.Frame(5f);
-		Assert.Equal(2, Lines.Count(l => l == "ScoreFlash: LOADING..."));
+		Assert.Equal(1, Lines.Count(l => l == "ScoreFlash: LOADING..."));
 	}
 
 	[Fact]
