@@ -60,5 +60,5 @@ namespace UnityEngine {
 	public static class Random { }
 }
 
-// Named only by a using directive in ProcessedFiles_2025-09-15-06-24-20.
+// Named only by a using directive in PackedTextureTiles.
 namespace UnityEngine.UI { }
