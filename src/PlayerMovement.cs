@@ -28,7 +28,7 @@ public class PlayerMovement : MonoBehaviour {
             GameObject.Find("AdvancedPlayerMobilenew").GetComponent<vp_FPInputMobile>().enabled = false;
             FPSCamera.GetComponent<vp_FPCamera>().enabled = false;
             // The ranking screen appears three seconds later, while unlocking happens at once.
-            StartCoroutine(MyCoroutine());
+            StartCoroutine(ShowMissionComplete());
             UnlockLevels();
         }
     }
@@ -47,7 +47,7 @@ public class PlayerMovement : MonoBehaviour {
         }
     }
 
-    IEnumerator MyCoroutine() {
+    IEnumerator ShowMissionComplete() {
         ScoreFlash.Push("MISSION COMPLETE");
         ScoreFlash.Push("500 XP");
         yield return new WaitForSeconds(3f);

@@ -59,7 +59,7 @@ public class PlayerMovement2 : MonoBehaviour {
 
 
 
-			StartCoroutine(MyCoroutine());
+			StartCoroutine(ShowMissionComplete());
 
 			UnlockLevels();
 
@@ -98,7 +98,7 @@ public class PlayerMovement2 : MonoBehaviour {
 	
 	
 	
-	IEnumerator MyCoroutine() {
+	IEnumerator ShowMissionComplete() {
 
 
 

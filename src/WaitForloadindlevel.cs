@@ -8,12 +8,12 @@ public class WaitForloadindlevel : MonoBehaviour
 	public float destroyAfter = 4.0F;
 
  void Awake(){
-        StartCoroutine (GreenYellowRed());
+        StartCoroutine (ShowPlayerAfterLoading());
 	}
         /// <summary>
         /// Runs once: shows the player after 3 s, then ends and leaves this object to be destroyed.
         /// </summary>
-        IEnumerator GreenYellowRed()
+        IEnumerator ShowPlayerAfterLoading()
 	{
 	        while(true)
                 {
