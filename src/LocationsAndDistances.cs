@@ -80,7 +80,7 @@ public class LocationsAndDistances : MonoBehaviour {
         int fontSizeVariation = maximumFontSize - minimumFontSize; //The difference between the largest and smallest font
         // World units per font-size step. With the defaults, (1000 - 100) / (30 - 10) = 45 units
         // per point.
-        float fontSizeDifference = (float)(minimumFontDistance - maximumFontDistance) / (float)fontSizeVariation; //The distance the camera has to be away compared to the label to change font size
+        float fontSizeDifference = (float)(minimumFontDistance - maximumFontDistance) / fontSizeVariation; //The distance the camera has to be away compared to the label to change font size
        
         foreach (Transform target in combinedLocations) {
             // Skips empty slots and objects destroyed after Start.
