@@ -184,7 +184,7 @@ public class ScriptTests : Scene {
 	}
 
 	[Fact]
-	public void Loading_screen_is_gone_after_its_destroy_time_and_its_coroutine_with_it () {
+	public void Loading_screen_flashes_once_and_is_gone_after_its_destroy_time () {
 		var loading = Add<WaitForloadindlevel>();
 		Engine.Frame(3.1f);
 		Engine.Frame(3.8f);
